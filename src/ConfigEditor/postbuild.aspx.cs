@@ -1,0 +1,44 @@
+using System;
+
+namespace ConfigEditor
+{
+	public class PostBuild : System.Web.UI.Page
+	{
+		protected ConfigEditor.Controls.SectionHeader h1;
+
+		#region " Web Form Designer generated code "
+		protected override void OnInit( EventArgs e )
+		{
+			//
+			// CODEGEN: This call is required by the ASP.NET Web Form Designer.
+			//
+			InitializeComponent();
+			base.OnInit(e);
+		}
+		
+		/// <summary>
+		/// Required method for Designer support - do not modify
+		/// the contents of this method with the code editor.
+		/// </summary>
+		private void InitializeComponent()
+		{    
+			this.Load += new System.EventHandler(this.Page_Load);
+
+		}
+
+		#endregion
+
+		private void Page_Load(object sender, System.EventArgs e)
+		{
+			if (!Page.IsPostBack)
+			{
+
+			}
+		}
+
+		private void btnSave_Click(object sender, System.EventArgs e)
+		{
+
+		}
+	}
+}
