@@ -143,9 +143,8 @@ namespace ConfigEditor
 			string theComp = available.SelectedValue;
 			
 			
-			// SelectedValue is an empty string rather than null when nothing is selected, so an
-			// empty entry can be appended.
-			if(theComp != null)
+			// SelectedValue is an empty string rather than null when nothing is selected.
+			if(theComp != null && theComp != "")
 			{
 				//
 				// Get the selected components...
@@ -172,7 +171,7 @@ namespace ConfigEditor
 			//
 			// Get Current Selected Item
 			string theComp = selected.SelectedValue;
-			if(theComp != null)
+			if(theComp != null && theComp != "")
 			{
 				string sel_all = xml.GetString("base/components");
 			

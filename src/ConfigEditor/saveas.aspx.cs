@@ -75,7 +75,6 @@ namespace ConfigEditor
 					customValidator1.IsValid = false;
 					return;
 				}
-				xml.FileName = Path.Combine( node.NodeData, txtFileName.Text);
 				if ( File.Exists( fileNew ) )
 				{
 					customValidator1.ErrorMessage = "This file already exists. Please choose another name.";
@@ -83,6 +82,7 @@ namespace ConfigEditor
 				}
 				else
 				{
+					xml.FileName = Path.Combine( node.NodeData, txtFileName.Text);
 					xml.Save( fileNew );
 					Response.Redirect( Request[ "goto" ] );
 				}
