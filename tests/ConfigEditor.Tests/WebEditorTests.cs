@@ -45,7 +45,7 @@ public class WebEditorTests
         Assert.Equal(new[] { "Please select a document file." }, b.Errors);
 
         // A double-click posts back as the OK button.
-        b.Post("Treeview1", b.NodeIndex("chosen.xml"), "__EVENTTARGET", "btnOk", "__EVENTARGUMENT", "click");
+        b.Post("Treeview1", b.NodeIndex("opening/chosen.xml"), "__EVENTTARGET", "btnOk", "__EVENTARGUMENT", "click");
         Assert.Equal("/Editor.aspx", b.Url.AbsolutePath);
         Assert.Contains("opening/chosen.xml</div>", b.Html);
     }
@@ -57,7 +57,7 @@ public class WebEditorTests
 
         b.Post("txtFileName", "created", "btnOk", "OK");
         Assert.Equal(new[] { "Please select a Folder to create the file in." }, b.Errors);
-        string sample = b.NodeIndex("sample");
+        string sample = b.NodeIndex(@"\/sample");
         b.Post("Treeview1", sample, "txtFileName", "../created", "btnOk", "OK");
         Assert.Equal(new[] { "Please enter a file name within the selected folder." }, b.Errors);
         b.Post("Treeview1", sample, "txtFileName", "server", "btnOk", "OK");
@@ -77,7 +77,7 @@ public class WebEditorTests
     public void EditorShowsBasePropertiesThenTheTabsOfEachComponentAndKeepsTheChosenTab()
     {
         _host.WriteDocument("tabs/components.xml", "<base><components>vs2005,win2003</components></base><ads><device></device><mac></mac></ads>");
-        Browser b = new Browser(_host).Open("components.xml");
+        Browser b = new Browser(_host).Open("tabs/components.xml");
 
         Assert.Contains("tabs/components.xml</div>", b.Html);
         Assert.Equal(new[] { "Base Properties", "Windows Server&nbsp2003", "Disks", "Networks", "Virtual Server&nbsp2005" }, Tabs(b));
@@ -94,7 +94,7 @@ public class WebEditorTests
         Assert.Contains("onselectedindexchange=\"onTabChange()\"", b.Html);
 
         _host.WriteDocument("tabs/device.xml", "<base><components></components></base><ads><device></device><mac>00-01</mac></ads>");
-        b.Open("device.xml");
+        b.Open("tabs/device.xml");
         Assert.Equal(new[] { "Base Properties" }, Tabs(b));
         Assert.Contains("CreateMenuItem('generate',\"Generate\"", b.Html);
     }
@@ -103,7 +103,7 @@ public class WebEditorTests
     public void SaveWritesTheDocumentAndSaveAsWritesItUnderANewName()
     {
         _host.WriteDocument("saving/original.xml", "<base><description>Before</description><include></include><components></components></base><ads><device></device><mac></mac></ads>");
-        Browser b = new Browser(_host).Open("original.xml");
+        Browser b = new Browser(_host).Open("saving/original.xml");
         b.Get("BaseProperties.aspx").Post("txtTemplateDescription", "After", "btnSave", "Save");
         b.Get("Editor.aspx").PostBack("btnSave", "click");
         Assert.Contains("<description>After</description>", File.ReadAllText(_host.Settings("saving/original.xml")));
@@ -127,7 +127,7 @@ public class WebEditorTests
     {
         _host.WriteDocument("refused/mine.xml", "<base><description>Mine</description></base>");
         _host.WriteDocument("refused/theirs.xml", "<base><description>Theirs</description></base>");
-        Browser b = new Browser(_host).Open("mine.xml");
+        Browser b = new Browser(_host).Open("refused/mine.xml");
         b.PostBack("btnSaveAs", "click").Post("Treeview1", b.NodeIndex("refused"), "txtFileName", "theirs", "btnOk", "OK");
         Assert.Equal(new[] { "This file already exists. Please choose another name." }, b.Errors);
 

@@ -216,20 +216,23 @@ public sealed class Browser
     }
 
     /// <summary>
-    /// The index path of the tree node captioned text.
+    /// The index path of the tree node at a path of captions such as "sample/server.xml".
     /// </summary>
-    public string NodeIndex(string text)
+    public string NodeIndex(string path)
     {
-        return Regex.Match(Html, @"'([\d.]+)'\)"">" + Regex.Escape(text) + "</span>").Groups[1].Value;
+        string index = "";
+        foreach (string text in path.Split('/'))
+            index = Regex.Match(Html, "'(" + Regex.Escape(index) + @"\d+)'\)"">" + Regex.Escape(text) + "</span>").Groups[1].Value + ".";
+        return index.TrimEnd('.');
     }
 
     /// <summary>
-    /// Opens a document of the settings folder, by its file name, in the editor.
+    /// Opens a document of the settings folder in the editor.
     /// </summary>
-    public Browser Open(string fileName)
+    public Browser Open(string document)
     {
         Get("SelectFile.aspx?goto=Editor.aspx");
-        return Post("Treeview1", NodeIndex(fileName), "btnOk", "OK");
+        return Post("Treeview1", NodeIndex(document), "btnOk", "OK");
     }
 
     public string[] Alerts
