@@ -456,6 +456,7 @@ namespace ConfigEditor
             {
                 UpdateFileName(OpenConfigDialog.FileName);
                 ReadConfig();
+                UpdateColors();
             }
         }
 

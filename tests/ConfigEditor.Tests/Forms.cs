@@ -1,0 +1,60 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+
+/// <summary>
+/// Reaches a form's designer fields and handlers, and answers the modal dialogs it opens.
+/// </summary>
+public static class Forms
+{
+    private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance;
+
+    public static T Get<T>(object owner, string field)
+    {
+        return (T)owner.GetType().GetField(field, Members).GetValue(owner);
+    }
+
+    public static object Call(object owner, string method, params object[] arguments)
+    {
+        try
+        {
+            return owner.GetType().GetMethod(method, Members).Invoke(owner, arguments);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    /// <summary>
+    /// Runs action, answering every modal dialog it opens; returns the dialogs' captions.
+    /// </summary>
+    public static List<string> Answering(DialogResult answer, Action action)
+    {
+        var captions = new List<string>();
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            foreach (Form form in new ArrayList(Application.OpenForms))
+            {
+                if (form.Modal)
+                {
+                    captions.Add(form.Text);
+                    form.DialogResult = answer;
+                }
+            }
+        };
+        timer.Start();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            timer.Dispose();
+        }
+        return captions;
+    }
+}
