@@ -57,4 +57,41 @@ public static class Forms
         }
         return captions;
     }
+
+    /// <summary>
+    /// Runs action, answering the file dialog it opens as a user does: the file name typed into
+    /// its name box, then its Open or Save button.
+    /// </summary>
+    public static void ChoosingFile(string fileName, Action action)
+    {
+        var timer = new Timer { Interval = 100 };
+        timer.Tick += (sender, e) =>
+        {
+            foreach (Form form in new ArrayList(Application.OpenForms))
+            {
+                if (!form.Modal)
+                    continue;
+                timer.Stop();
+                foreach (Control control in form.Controls)
+                {
+                    if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                        control.Text = fileName;
+                }
+                foreach (Control control in form.Controls)
+                {
+                    if (control is Button && (control.Text == "Open" || control.Text == "Save"))
+                        ((Button)control).PerformClick();
+                }
+            }
+        };
+        timer.Start();
+        try
+        {
+            action();
+        }
+        finally
+        {
+            timer.Dispose();
+        }
+    }
 }
