@@ -69,6 +69,7 @@ public class ConfigFile
         Lines.AddRange(input);
 
         enableConsole = IsConsoleEnabled();
+        GetMemoryType();
 
         AllConfigs.Add(this);
 
@@ -125,11 +126,11 @@ public class ConfigFile
         FileName = NormalizeFileName(fileName);
         setConfigFileName();
 
-        // A missing file is first set up as new, but isNew is then cleared and File.ReadAllLines
-        // still runs on a path that does not exist.
+        // A missing file is set up as a new one, which is created when it is saved.
         if (!File.Exists(FileName))
         {
             InitializeNewIncludeConfig(FileName);
+            return;
         }
         isNew = false;
 
