@@ -8,8 +8,12 @@
 // Static addressing needs the address fields; DHCP assigns them.
 function setStaticFields(enabled) {
 	var ids = ['txtNicIPAddress', 'txtNicMask', 'txtNicGateways', 'txtNicGatewayMetrics'];
-	for (var i = 0; i < ids.length; i++)
-		document.getElementById(ids[i]).disabled = !enabled;
+	for (var i = 0; i < ids.length; i++) {
+		var field = document.getElementById(ids[i]);
+		field.disabled = !enabled;
+		if (enabled && field.value == '(DHCP)')
+			field.value = '';
+	}
 }
 function onDHCP() { setStaticFields(false); }
 function onStatic() { setStaticFields(true); }
