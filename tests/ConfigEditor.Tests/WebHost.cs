@@ -50,6 +50,8 @@ public sealed class WebHost : IDisposable
             catch (AggregateException) when (DateTime.Now < until)
             {
             }
+            if (DateTime.Now > until)
+                throw new TimeoutException("The web editor did not answer at " + Address);
         }
     }
 
