@@ -418,8 +418,8 @@ namespace ConfigEditor
             File.WriteLine(CurrentVersion);
             foreach (TextBox Box in TextBoxes)
             {
-                //textbox + \u0002 + textbox - (strip "Box") + \u0002 + 'value'     \r\n is translated to \u0003
-                File.WriteLine(Box.Name + "\u0002" + Box.Name.Substring(0, Box.Name.Count() - 3) + "\u0002" + Box.Text.Replace("\r\n", "\u0003"));
+                //textbox + \u0002 + textbox - (strip "Box") + \u0002 + 'value'     each line break (\r\n, or \n as typed under Mono) is translated to \u0003
+                File.WriteLine(Box.Name + "\u0002" + Box.Name.Substring(0, Box.Name.Count() - 3) + "\u0002" + Box.Text.Replace("\r\n", "\n").Replace("\n", "\u0003"));
             }
             foreach (CheckedListBox Box in CheckBoxes)
             {

@@ -23,8 +23,8 @@
 		<asp:Button id="btnRemove" runat="server" Text="Remove" CausesValidation="false" /></td></tr>
 	<tr><td>From - To</td><td><asp:TextBox id="txtFrom" runat="server" /> - <asp:TextBox id="txtTo" runat="server" />
 		<asp:Button id="btnAdd" runat="server" Text="Add" />
-		<asp:RegularExpressionValidator id="vfrom" runat="server" ControlToValidate="txtFrom" ValidationExpression="\d{1,3}(\.\d{1,3}){3}" EnableClientScript="false" CssClass="error" ErrorMessage="From is not an IP address." />
-		<asp:RegularExpressionValidator id="Regularexpressionvalidator1" runat="server" ControlToValidate="txtTo" ValidationExpression="\d{1,3}(\.\d{1,3}){3}" EnableClientScript="false" CssClass="error" ErrorMessage="To is not an IP address." /></td></tr>
+		<asp:RegularExpressionValidator id="vfrom" runat="server" ControlToValidate="txtFrom" ValidationExpression="\d{1,3}(\.\d{1,3}){3}" CssClass="error" ErrorMessage="From is not an IP address." />
+		<asp:RegularExpressionValidator id="Regularexpressionvalidator1" runat="server" ControlToValidate="txtTo" ValidationExpression="\d{1,3}(\.\d{1,3}){3}" CssClass="error" ErrorMessage="To is not an IP address." /></td></tr>
 	<tr><td>Cache drive</td><td><ce:DropDownList id="lstCacheDrive" runat="server" DataPath="isa2004/cacheDrive" /></td></tr>
 	<tr><td>Maximum cache size (MB)</td><td><ce:TextBox id="txtMaxSize" runat="server" DataPath="isa2004/maxCacheSize" /></td></tr>
 	<tr><td>Web proxy port</td><td><ce:TextBox id="txtWebProxyPort" runat="server" DataPath="isa2004/webProxyPort" /></td></tr>

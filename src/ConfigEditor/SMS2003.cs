@@ -11,8 +11,8 @@ using System.Xml.XPath;
 namespace ConfigEditor
 {
 	/// <summary>
-	/// Page for the systems management site settings. Its load and save handlers do nothing yet, so
-	/// none of the fields are read from or written to the current document.
+	/// Page for the systems management site settings. Its load and save handlers do nothing yet:
+	/// the view's bound fields read from and write to the current document themselves.
 	/// </summary>
 	public class SMS2003 : Page
 	{

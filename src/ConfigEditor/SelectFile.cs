@@ -20,12 +20,13 @@ namespace ConfigEditor
 		protected CustomValidator customValidator1;
 		protected Microsoft.Web.UI.WebControls.TreeView Treeview1;
 		private void Page_Load(object sender, System.EventArgs e) {
+			// Double-clicking a tree node posts back as if the OK button was clicked, so it
+			// runs the same checks as btnOk_Click. Set on every request, so that the postback
+			// script is registered on a postback too.
+			Treeview1.Attributes["ondblclick"] = this.Page.GetPostBackEventReference(btnOk, "click");
 			if (!IsPostBack) {
 				ConfigEditorXml settings = WebUtils.GetSettings();
 				string path = settings.GetString("directories/settings");
-				// Double-clicking a tree node posts back as if the OK button was clicked, so it
-				// runs the same checks as btnOk_Click.
-				Treeview1.Attributes["ondblclick"] = this.Page.GetPostBackEventReference(btnOk, "click");
 				// Only builds the tree on the first request; after that the TreeView restores its
 				// nodes from view state.
 				LoadTree(path, "", Treeview1.Nodes);

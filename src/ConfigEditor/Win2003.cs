@@ -11,8 +11,8 @@ using System.Xml.XPath;
 namespace ConfigEditor
 {
 	/// <summary>
-	/// Page for the server operating system settings. Page_Load and btnSave_Click contain no code,
-	/// so the many fields here are neither filled from nor saved to the current document.
+	/// Page for the server operating system settings. Page_Load and btnSave_Click contain no code:
+	/// the view's bound fields are filled from and saved to the current document themselves.
 	/// </summary>
 	public class Win2003 : Page
 	{

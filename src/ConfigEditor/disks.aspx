@@ -12,7 +12,7 @@
 		<td>
 			<table>
 				<tr><td>Disk number</td><td><asp:TextBox id="txtDiskNumber" runat="server" />
-					<asp:RequiredFieldValidator id="Requiredfieldvalidator1" runat="server" ControlToValidate="txtDiskNumber" EnableClientScript="false" CssClass="error" ErrorMessage="A disk number is required." /></td></tr>
+					<asp:RequiredFieldValidator id="Requiredfieldvalidator1" runat="server" ControlToValidate="txtDiskNumber" CssClass="error" ErrorMessage="A disk number is required." /></td></tr>
 				<tr><td>Partition size (MB)</td><td><asp:TextBox id="txtPartition" runat="server" /></td></tr>
 				<tr><td>Clean the disk</td><td><asp:CheckBox id="chkClean" runat="server" /></td></tr>
 				<tr><td>Drive</td><td><asp:DropDownList id="lstDrive" runat="server">

@@ -30,11 +30,11 @@ function onStatic() { setStaticFields(true); }
 		<td>
 			<table>
 				<tr><td>Name</td><td><asp:TextBox id="txtNicName" runat="server" />
-					<asp:RequiredFieldValidator id="reqNicName" runat="server" ControlToValidate="txtNicName" EnableClientScript="false" CssClass="error" ErrorMessage="A name is required." /></td></tr>
+					<asp:RequiredFieldValidator id="reqNicName" runat="server" ControlToValidate="txtNicName" CssClass="error" ErrorMessage="A name is required." /></td></tr>
 				<tr><td>Identified by</td><td><asp:DropDownList id="lstID" runat="server">
 					<asp:ListItem>MAC</asp:ListItem><asp:ListItem>Name</asp:ListItem><asp:ListItem>Index</asp:ListItem>
 				</asp:DropDownList> <asp:TextBox id="txtNicID" runat="server" />
-					<asp:RequiredFieldValidator id="Requiredfieldvalidator1" runat="server" ControlToValidate="txtNicID" EnableClientScript="false" CssClass="error" ErrorMessage="An identifier is required." /></td></tr>
+					<asp:RequiredFieldValidator id="Requiredfieldvalidator1" runat="server" ControlToValidate="txtNicID" CssClass="error" ErrorMessage="An identifier is required." /></td></tr>
 				<tr><td>Disabled</td><td><asp:CheckBox id="chkDisable" runat="server" /></td></tr>
 				<tr><td>Show icon on the task bar</td><td><asp:CheckBox id="chkShowTask" runat="server" /></td></tr>
 				<tr><td>Address</td><td><asp:RadioButton id="rdDHCP" runat="server" GroupName="ip" Text="DHCP" /> <asp:RadioButton id="rdStatic" runat="server" GroupName="ip" Text="Static" /></td></tr>

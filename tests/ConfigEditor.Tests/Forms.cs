@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -60,28 +61,45 @@ public static class Forms
 
     /// <summary>
     /// Runs action, answering the file dialog it opens as a user does: the file name typed into
-    /// its name box, then its Open or Save button.
+    /// its name box, then its Open or Save button. Mono's dialog starts in the Desktop folder when
+    /// the folder it remembers is gone, and where that is missing too its Open or Save only warns
+    /// that the folder does not exist: the warning is answered with its OK, and the name is given
+    /// again from the user's own folder (Personal, on the dialog's left).
     /// </summary>
     public static void ChoosingFile(string fileName, Action action)
     {
+        int tries = 0;
         var timer = new Timer { Interval = 100 };
         timer.Tick += (sender, e) =>
         {
-            foreach (Form form in new ArrayList(Application.OpenForms))
+            Form form = new ArrayList(Application.OpenForms).Cast<Form>().LastOrDefault(f => f.Modal);
+            if (form == null)
+                return;
+            if (form.GetType().DeclaringType == typeof(MessageBox))
             {
-                if (!form.Modal)
-                    continue;
-                timer.Stop();
-                foreach (Control control in form.Controls)
-                {
-                    if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
-                        control.Text = fileName;
-                }
-                foreach (Control control in form.Controls)
-                {
-                    if (control is Button && (control.Text == "Open" || control.Text == "Save"))
-                        ((Button)control).PerformClick();
-                }
+                form.DialogResult = DialogResult.OK;
+                return;
+            }
+            if (++tries > 2)
+            {
+                form.DialogResult = DialogResult.Cancel;
+                return;
+            }
+            foreach (Control place in form.Controls.Cast<Control>().SelectMany(control => control.Controls.Cast<Control>()))
+            {
+                if (tries == 2 && place.Text == "Personal")
+                    typeof(Control).GetMethod("OnClick", Members).Invoke(place, new object[] { EventArgs.Empty });
+            }
+            foreach (Control control in form.Controls)
+            {
+                if (control is ComboBox && ((ComboBox)control).DropDownStyle == ComboBoxStyle.DropDown)
+                    control.Text = fileName;
+            }
+            foreach (Control control in form.Controls)
+            {
+                // Clicked once this tick has ended, so that the next ticks can answer a warning.
+                if (control is Button && (control.Text == "Open" || control.Text == "Save"))
+                    form.BeginInvoke((Action)((Button)control).PerformClick);
             }
         };
         timer.Start();

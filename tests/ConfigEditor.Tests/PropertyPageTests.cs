@@ -109,6 +109,19 @@ public class PropertyPageTests
     }
 
     [Fact]
+    public void OverrideOnANewDocumentCopiesTheIncludedDisks()
+    {
+        _host.WriteDocument("fresh/parent.xml", "<win2003><disks><disk><number>0</number><drive>D</drive><volumeName>Data</volumeName></disk></disks></win2003>");
+        Browser b = new Browser(_host).Get("NewFile.aspx?goto=Editor.aspx");
+        b.Post("Treeview1", b.NodeIndex(@"\/fresh"), "txtFileName", "child", "btnOk", "OK");
+        b.Get("BaseProperties.aspx").Post("txtInclude", "parent.xml", "btnSave", "Save");
+
+        b.Get("disks.aspx").PostBack("btnInherit");
+        Assert.Equal("These values are defined within this file.", Inherit(b));
+        Assert.Contains("<volumeName>Data</volumeName>", Saved(b, "fresh/child.xml"));
+    }
+
+    [Fact]
     public void RemoveKeepsTheListInStepWithTheDocument()
     {
         _host.WriteDocument("removing/three.xml", "<win2003><disks><disk><number>0</number><drive>D</drive></disk><disk><number>1</number><drive>E</drive></disk><disk><number>2</number><drive>F</drive></disk></disks></win2003>");
@@ -246,6 +259,17 @@ public class PropertyPageTests
 
         foreach (string page in new[] { "SMSAgent.aspx", "IIS6PropertyPage.aspx", "postbuild.aspx" })
             Assert.Matches("<div class=\"sectiontitle\" id=\"h1\">\\s*<BR>(SMS Agent|IIS 6|Post-build)", b.Get(page).Html);
+    }
+
+    [Fact]
+    public void ABoundDropDownSetToItsFirstOptionOnAFreshPageIsSaved()
+    {
+        _host.WriteDocument("first/doc.xml", "<momAgent><controlLevel>Full</controlLevel></momAgent>");
+        Browser b = new Browser(_host).Open("first/doc.xml").Get("momAgent.aspx");
+
+        b.Post("lstControl", "None", "btnSave", "Save");
+        Assert.Equal("None", b.Field("lstControl"));
+        Assert.Contains("<controlLevel>None</controlLevel>", Saved(b, "first/doc.xml"));
     }
 
     [Fact]

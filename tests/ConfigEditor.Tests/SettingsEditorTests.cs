@@ -125,7 +125,8 @@ public class SettingsEditorTests : IDisposable
         string[] boxes = { "IRCServerBox", "IRCPortBox", "NickBox", "AdminChanBox", "PubChanBox", "ServerIPBox", "BotIDBox", "MsgDelayBox" };
         foreach (string box in boxes)
             Text(box).Text = box + "1";
-        Text("PerformBox").Text = "first line\r\nsecond line";
+        // A loaded line ends in "\r\n", a line typed with Enter under Mono in "\n".
+        Text("PerformBox").Text = "first line\r\nsecond line\nthird line";
         Commands[1].SetItemChecked(1, false);
         Commands[3].SetItemChecked(0, false);
         Box("ChatAllEventBox").Text = "Admin";
@@ -135,12 +136,12 @@ public class SettingsEditorTests : IDisposable
         Call(_form, "UpdateFileName", "saved.cfg");
         Call(_form, "SaveConfig");
         Assert.Equal("Saved config file 'saved.cfg'.", Status);
-        Assert.Contains("PerformBox\u0002Perform\u0002first line\u0003second line", File.ReadAllLines("saved.cfg"));
+        Assert.Contains("PerformBox\u0002Perform\u0002first line\u0003second line\u0003third line", File.ReadAllLines("saved.cfg"));
 
         Call(_form, "NewMenuItem_Click", this, EventArgs.Empty);
         Load("saved.cfg");
         Assert.All(boxes, box => Assert.Equal(box + "1", Text(box).Text));
-        Assert.Equal("first line\r\nsecond line", Text("PerformBox").Text);
+        Assert.Equal("first line\r\nsecond line\r\nthird line", Text("PerformBox").Text);
         Assert.False(Commands[1].GetItemChecked(1));
         Assert.False(Commands[3].GetItemChecked(0));
         Assert.Equal(Commands.Sum(box => box.Items.Count) - 2, Commands.Sum(box => box.CheckedItems.Count));

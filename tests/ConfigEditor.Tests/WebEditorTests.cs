@@ -41,6 +41,8 @@ public class WebEditorTests
 
         b.Post("btnOk", "OK");
         Assert.Equal(new[] { "Please select a document file." }, b.Errors);
+        // The double-click's postback script is there after a postback too.
+        Assert.Contains("__doPostBack = function", b.Html);
         b.Post("Treeview1", b.NodeIndex("opening"), "btnOk", "OK");
         Assert.Equal(new[] { "Please select a document file." }, b.Errors);
 

@@ -73,12 +73,14 @@ namespace ConfigEditor.Controls
 		}
 		
 		/// <summary>
-		/// Returns true only when the posted value differs, and saves it to DataPath at the same
-		/// moment.
+		/// Returns true only when the posted value differs from the one the page showed, and saves
+		/// it to DataPath at the same moment. Render selects the document's value after view state
+		/// is saved, so that value is read from the document again here.
 		/// </summary>
 		public virtual bool LoadPostData(string postDataKey, System.Collections.Specialized.NameValueCollection values)
 		{
-			string oldValue = SelectedValue;
+			ConfigEditorXml xmlDataPath = _dataPath != null ? WebUtils.GetCurrentXml().FindInheritedNode(_dataPath) : null;
+			string oldValue = xmlDataPath != null ? xmlDataPath.GetString(_dataPath) : SelectedValue;
 			string newValue = values[postDataKey];
 			
 			if(oldValue != newValue)
