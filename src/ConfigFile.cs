@@ -235,6 +235,18 @@ public class ConfigFile
                 continue;
             }
 
+            // A file that includes itself or one of the files that include it is not loaded again,
+            // or the chain would never end. The path is resolved as setConfigFileName does.
+            string fullName = Path.GetFullPath(Path.IsPathRooted(NormalizeFileName(file)) ? NormalizeFileName(file) : Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file);
+            bool includesAncestor = false;
+            for (ConfigFile ancestor = this; ancestor != null; ancestor = ancestor.Parent)
+            {
+                if (ancestor.FileName != "" && Path.GetFullPath(ancestor.FileName) == fullName)
+                    includesAncestor = true;
+            }
+            if (includesAncestor)
+                continue;
+
             // if the config list already exists for this config file, attach it to this include file
             if (ConfigExistsInList(file))
             {
@@ -250,8 +262,8 @@ public class ConfigFile
                 }
 
                 // The private constructor calls GetAllIncludeFiles itself, so the whole subtree
-                // loads recursively here. A file that includes one of its own ancestors is only
-                // guarded by the matching and removal above.
+                // loads recursively here. A file that includes one of its own ancestors is skipped
+                // above.
                 AddConfig(new ConfigFile(NormalizeFileName(file), this, true));
             }
             else
@@ -280,7 +292,8 @@ public class ConfigFile
         name = NormalizeFileName(name);
         foreach (ConfigFile node in AllConfigs)
         {
-            if (Path.GetFullPath(node.FileName) == Path.GetFullPath(name))
+            // A config without a file (new or from the template) has no path to compare.
+            if (node.FileName != "" && Path.GetFullPath(node.FileName) == Path.GetFullPath(name))
             {
                 return true;
             }
@@ -306,7 +319,7 @@ public class ConfigFile
         // if there's a dot (only signifies a relative path, i.e. local directory from the location of the main file)
         else if (nsplit.Contains(".") || nsplit.Contains(".."))
         {
-            n = Path.GetFullPath(n);
+            n = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(AllConfigs[0].FileName), n));
         }
         return n;
     }
@@ -462,7 +475,7 @@ public class ConfigFile
                 // relative paths are resolved against the main file's directory.
                 string VarNormalizedFileName = NormalizeFileName(file);
                 if (Path.IsPathRooted(VarNormalizedFileName))
-                    VarNormalizedFileName = Path.GetFullPath(file);
+                    VarNormalizedFileName = Path.GetFullPath(VarNormalizedFileName);
                 else
                     VarNormalizedFileName = Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file;
 
@@ -702,8 +715,8 @@ public class ConfigFile
         {
             return enableConsole;
         }
-        // The setter also rewrites Lines. IsConsoleEnabled assigns this property, so just reading
-        // a config can edit its lines.
+        // The setter also rewrites Lines. IsConsoleEnabled sets only the field, so reading a
+        // config leaves its lines as they are.
         set
         {
             enableConsole = value;
@@ -719,7 +732,7 @@ public class ConfigFile
         string showConsole = GetPropertyFromTop("showConsole", 0);
         if (showConsole == "")
         {
-            ConsoleProperty = false;
+            enableConsole = false;
             return false;
         }
         // Characters 12 to 15 follow "showConsole " (11 letters plus a space), so "showConsole
@@ -727,12 +740,12 @@ public class ConfigFile
         string withoutProperty = showConsole.Substring(12, 4); // get 4th string element
         if (String.Compare(withoutProperty, "true") == 0)
         {
-            ConsoleProperty = true;
+            enableConsole = true;
             return true;
         }
         else
         {
-            ConsoleProperty = false;
+            enableConsole = false;
             return false;
         }
     }
@@ -759,10 +772,9 @@ public class ConfigFile
         int index = LineNumberFromTop(stringToLookFor, 0);
         if (index == -1) // if the property doesn't appear return empty string
             return "";
-        // Each skip starts searching one line after the previous match. If a skip returns -1, the
-        // next search starts at 0 again, so asking for more appearances than exist can give an
-        // earlier line.
-        for (int i = 0; i < appearancesToIgnore; i++) // if for example ignorance is 2, skip the first appearance, begin searching at the second.
+        // Each skip starts searching one line after the previous match. Once a skip finds nothing,
+        // the result is "".
+        for (int i = 0; i < appearancesToIgnore && index >= 0; i++) // if for example ignorance is 2, skip the first appearance, begin searching at the second.
         {
             index = LineNumberFromTop(stringToLookFor, index + 1);
         }

@@ -172,7 +172,7 @@ namespace ConfigEditor
 				
 			//Check if template already exists
 			//
-			ManagementObject template = ADS.GetJobTemplate(deviceName);
+			ManagementObject template = ADS.GetJobTemplate(templateName);
 			
 			if(template == null)
 			{	

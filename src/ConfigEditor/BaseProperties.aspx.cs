@@ -118,9 +118,9 @@ namespace ConfigEditor
 			string disp; //display name
 			foreach (XmlElement n in settings.SelectNodes("components/*"))
 			{	
-				// Substring match, so a component whose name is contained in a selected name also
-				// shows as selected.
-				sel = sel_all.IndexOf(n.Name) >= 0;
+				// Whole entries only, so a component whose name is contained in a selected name is
+				// not shown as selected.
+				sel = ("," + sel_all + ",").IndexOf("," + n.Name + ",") >= 0;
 				disp = n.GetAttribute("displayName");
 								
 				//
@@ -177,9 +177,9 @@ namespace ConfigEditor
 			
 				//
 				// Remove
-				sel_all = sel_all.Replace("," + theComp, "");
-				sel_all = sel_all.Replace(theComp + ",", "");
-				sel_all = sel_all.Replace(theComp, "");
+				// Whole entries only, so a name contained in another name leaves that one alone; a
+				// missing list counts as empty.
+				sel_all = ("," + sel_all + ",").Replace("," + theComp + ",", ",").Trim(',');
 				
 				xml.SetValue("base/components", sel_all );
 			}

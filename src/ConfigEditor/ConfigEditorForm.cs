@@ -287,6 +287,12 @@ namespace ConfigEditor
             {
                 StatusBarText.Text = "Failed to read config from file " + GetFileNameString() + ".";
                 File.Close();
+                // The fields keep what they showed. On the first read there is no snapshot yet,
+                // so one is taken of them for the close check.
+                if (TextBoxesBackup == null)
+                {
+                    CreateLoadedDataBackup();
+                }
                 return;
             }
             FileVersion = File.ReadLine();
@@ -303,7 +309,12 @@ namespace ConfigEditor
             {
                 Line = Lines[i];
                 SplitLine = Line.Split('\u0002');
-                // Each setting line needs at least three fields. Only the key and value are used.
+                // Each setting line needs at least three fields, and other lines are skipped. Only
+                // the key and value are used.
+                if (SplitLine.Length < 3)
+                {
+                    continue;
+                }
                 EventName = SplitLine[1];
                 Value = SplitLine[2];
                 if (!SetTextBox(EventName, Value.Replace("\u0003", "\r\n")))
@@ -403,10 +414,11 @@ namespace ConfigEditor
         {
             // The write order is header, version, text boxes, check lists, colours, then events.
             // ReadConfig depends only on the header and version lines coming first.
-            TextWriter File = new StreamWriter(FileName);
+            TextWriter File;
 
             try
             {
+                File = new StreamWriter(FileName);
                 File.WriteLine("BF3Bot Config File");
             }
             catch (System.Exception)
@@ -549,9 +561,9 @@ namespace ConfigEditor
             }
             foreach (KeyValuePair<string, Color> Color in Colors)
             {
-                // Every key in Colors is looked up in the snapshot, so both must share the same
-                // key set.
-                if (ColorsBackup[Color.Key] != Color.Value)
+                // A key missing from the snapshot is a colour picked since, which the loaded file
+                // did not set.
+                if (!ColorsBackup.ContainsKey(Color.Key) || ColorsBackup[Color.Key] != Color.Value)
                 {
                     UnsavedChangesDialog(E);
                     return;

@@ -11,12 +11,15 @@ namespace ConfigEditor
 {
 	/// <summary>
 	/// Writes the task sequence by concatenating each listed component's template, then optionally
-	/// creates an install job. State is kept in static fields shared by all calls.
+	/// creates an install job. State is kept in static fields of the request's thread.
 	/// </summary>
 	public class ConfigEditorGenerate
 	{
+		[ThreadStatic]
 		private static ConfigEditorXml _settings;
+		[ThreadStatic]
 		private static string _currentSequenceFile;
+		[ThreadStatic]
 		private static ConfigEditorXml _current;
 		public ConfigEditorGenerate()
 		{

@@ -82,8 +82,8 @@ namespace ConfigEditor
 		/// </summary>
 		public void LoadRelative(string relativeFileName, ConfigEditorXmlCollection files)
 		{	
-			  // Walks up from this file's own directory and adds every existing match, nearest
-			  // first.
+			  // Walks up from this file's own directory to the settings folder itself and adds every
+			  // existing match, nearest first.
 			  string p = System.IO.Path.GetDirectoryName (FileName);
 			//CHECK if reative file is the same as intial
 			
@@ -97,7 +97,7 @@ namespace ConfigEditor
 			if(String.Compare(relativeFileName, filename, true) == 0)
 				p = Path.GetDirectoryName(p);
 
-			while (p != "" && p != null)
+			while (p != null)
 			{
 				string f = Path.Combine(settings, Path.Combine (p, relativeFileName));
 				
@@ -111,7 +111,8 @@ namespace ConfigEditor
 					files.Add (xml);
 				}
 				
-				p = Path.GetDirectoryName(p);
+				// "" is the settings folder itself, the last one searched.
+				p = p == "" ? null : Path.GetDirectoryName(p);
 			}
 		}
 		

@@ -500,14 +500,17 @@ namespace configEditor
                 Lines[display.SelectedIndex].Focus();
                 Lines[display.SelectedIndex].CaretIndex = Lines[display.Items.Count - 1].Text.Length;
                 UpdateLineNumbers();
+                // As AddLine does, the new line's number is highlighted and the file marked changed.
+                HighlightLineNumber();
+                IndicateFileChanged();
             }
             Lines[display.SelectedIndex].Focus();
         }
 
         private void Display_SizeChanged(object sender, SizeChangedEventArgs e)
         {
-            // Guard for the moment before any lines exist.
-            if (Lines.Count == 0) { return; }
+            // Guard for the moment before any lines exist, and for no selected line.
+            if (Lines.Count == 0 || display.SelectedIndex == -1) { return; }
             Lines[display.SelectedIndex].Focus();
         }
 
@@ -712,7 +715,8 @@ namespace configEditor
             else if(Lines[display.SelectedIndex].Text[0] == '#')
             {
                 Lines[display.SelectedIndex].Text = Lines[display.SelectedIndex].Text.Substring(1);
-                Lines[display.SelectedIndex].CaretIndex = caretIndex - 1;
+                // A caret before the removed '#' stays at the start of the line.
+                Lines[display.SelectedIndex].CaretIndex = Math.Max(caretIndex - 1, 0);
             }
             else
             {
@@ -827,8 +831,8 @@ namespace configEditor
             int lineNumber = LineNumberFromTop(stringToLookFor);
             if (lineNumber == -1) { return ""; }
             // Each pass moves on to the next match after the current one. With appearancesToIgnore
-            // = 1, the second uncommented occurrence is returned.
-            for(int i = 0; i < appearancesToIgnore; i++)
+            // = 1, the second uncommented occurrence is returned, and with too few, "".
+            for(int i = 0; i < appearancesToIgnore && lineNumber >= 0; i++)
             {
                 lineNumber = LineNumberFromTop(stringToLookFor,lineNumber+1);
             }

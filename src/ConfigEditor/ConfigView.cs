@@ -47,6 +47,7 @@ namespace ConfigEditor
                     tvConfig.EndUpdate();
                 }
             }
+            ofd.Dispose();
         }
 
         /// <summary>
@@ -90,13 +91,13 @@ namespace ConfigEditor
                 // update caption to specified name or comment
                 if (name == "_MODULE_NAME" || name == "_SYMBOLIC_NAME")
                 {
-                    // Takes the text after the first ": "; a line with no value after the colon
+                    // Takes all the text after the first ": "; a line with no value after the colon
                     // leaves only one part and throws here.
-                    node.Text = line.Split(new[] { ": " }, StringSplitOptions.RemoveEmptyEntries)[1];
+                    node.Text = line.Split(new[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries)[1];
                 }
                 else if (name == "_COMMENT")
                 {
-                    var comment = line.Split(new[] { ": " }, StringSplitOptions.RemoveEmptyEntries)[1];
+                    var comment = line.Split(new[] { ": " }, 2, StringSplitOptions.RemoveEmptyEntries)[1];
                     // The literal '' is an empty comment in the file and is not added to the
                     // caption.
                     if (comment != "''")
@@ -153,6 +154,7 @@ namespace ConfigEditor
                     tw.WriteLine("PLC_END");
                 }
             }
+            sfd.Dispose();
         }
 
         /// <summary>
@@ -271,6 +273,7 @@ namespace ConfigEditor
                 g.DrawLine(Pens.Black, new Point(bounds.Left, pos < 0 ? bounds.Top : bounds.Bottom),
                    new Point(bounds.Right, pos < 0 ? bounds.Top : bounds.Bottom));
             }
+            g.Dispose();
         }
     }
 }

@@ -86,9 +86,9 @@ namespace ConfigEditor
 
 			foreach(XmlElement comp in settings.SelectNodes("components/*"))
 			{
-				// This is a substring test on the raw list, so a name contained in another listed
-				// name also matches.
-				if (components.IndexOf(comp.Name) == -1)
+				// Whole entries of the list only, so a name contained in another listed name does
+				// not match.
+				if (("," + components + ",").IndexOf("," + comp.Name + ",") == -1)
 					continue;
 
 				foreach(XmlElement tabElem in comp.SelectNodes("tabs/tab"))

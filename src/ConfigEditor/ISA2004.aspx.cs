@@ -121,6 +121,8 @@ namespace ConfigEditor
 
 		private void btnAdd_Click(object sender, System.EventArgs e)
 		{
+			// The address checks also run here, for a browser that did not run them.
+			if ( !Page.IsValid ) return;
 			ConfigEditorXml xml = WebUtils.GetCurrentXml();
 			XmlNode range = xml.AddNode( "isa2004/internalNetRanges/range" );
 			range.InnerText = txtFrom.Text + "-" + txtTo.Text;

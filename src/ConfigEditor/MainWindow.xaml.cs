@@ -38,7 +38,8 @@ namespace configEditor
                 else // If file doesn't exist, File name will open but no content will be inside.
                 {
                     GetCurEditor().Focus();
-                    MainConfig = new ConfigFile();
+                    // The editor's own empty config, which InitializeEmptyFile made, stays the main one.
+                    MainConfig = GetCurEditor().config;
                     // A missing file keeps the full argument text as title and header, where an
                     // existing file shows only its file name.
                     mainWindow.Title = arguments[1] + " - Config Editor"; // Sets window title. ** Usually files won't be accessed more than once like this.**
@@ -87,7 +88,11 @@ namespace configEditor
             if (openFileDialog.ShowDialog() == true)
             {
                 // Display a warning, giving a chance to save all the other opened config files.
-                if (!AllEditorsSaved() && MessageBox.Show("Not all files have been saved. Would you like to save all files?", "Warning", MessageBoxButton.YesNoCancel, MessageBoxImage.Asterisk) == MessageBoxResult.Yes)
+                // Cancel keeps the open files and their unsaved edits.
+                MessageBoxResult result = AllEditorsSaved() ? MessageBoxResult.No : MessageBox.Show("Not all files have been saved. Would you like to save all files?", "Warning", MessageBoxButton.YesNoCancel, MessageBoxImage.Asterisk);
+                if (result == MessageBoxResult.Cancel)
+                    return;
+                if (result == MessageBoxResult.Yes)
                 {
                     SaveAllConfigs();
                 }
@@ -245,6 +250,9 @@ namespace configEditor
             // Removes the ConfigFileEditor.
             foreach (ConfigFileEditor remove in toRemove)
             {
+                // Saving an earlier one below can already have removed this editor.
+                if (!ConfigFileEditor.AllEditors.Contains(remove))
+                    continue;
                 // The tab is removed before the editor so both share the index from
                 // AllEditors.IndexOf. Doing it the other way would shift the list and remove the
                 // wrong tab.
@@ -343,13 +351,14 @@ namespace configEditor
                 // The config takes the new path only when the dialog returns OK. Cancelling leaves
                 // the name and the file unchanged.
                 editor.config.FileName = saveFileDialog.FileName;
-                // This uses the selected tab, not the editor's own tab. When Save All reaches an
-                // unnamed editor, the header and tooltip of whatever tab is selected are changed.
-                GetCurTab().Header = Path.GetFileName(saveFileDialog.FileName);
+                // The editor's own tab, which need not be the selected one when Save All reaches an
+                // unnamed editor.
+                TabItem tab = (TabItem)editor.parentContainer;
+                tab.Header = Path.GetFileName(saveFileDialog.FileName);
                 if (editor.config.Parent == null)
-                    GetCurTab().ToolTip = editor.config.FileName;
+                    tab.ToolTip = editor.config.FileName;
                 else
-                    GetCurTab().ToolTip = "From: " + Path.GetFileName(editor.config.Parent.FileName) + "\n" + editor.config.FileName;
+                    tab.ToolTip = "From: " + Path.GetFileName(editor.config.Parent.FileName) + "\n" + editor.config.FileName;
                 editor.SaveLines(saveBuffer);
                 editor.SaveToFile(saveBuffer);
             }

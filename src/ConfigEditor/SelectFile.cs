@@ -81,7 +81,7 @@ namespace ConfigEditor
 		}
 
 
-		private static bool IsLocalUrl(string url) {
+		internal static bool IsLocalUrl(string url) {
 			if (url == null || url.Length == 0)
 				return false;
 			foreach (char c in url) {

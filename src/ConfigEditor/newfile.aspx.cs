@@ -88,7 +88,9 @@ namespace ConfigEditor
 				{
 					xml.Save( fileNew );
 					WebUtils.LoadCurrentXml( Path.Combine( node.NodeData, txtFileName.Text) );
-					Response.Redirect( Request[ "goto" ] );
+					// Only a goto target on this site is followed; otherwise the user goes back to the
+					// application root.
+					Response.Redirect( SelectFile.IsLocalUrl( Request[ "goto" ] ) ? Request[ "goto" ] : Request.ApplicationPath );
 				}
 			}
 		}

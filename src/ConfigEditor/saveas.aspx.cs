@@ -84,7 +84,9 @@ namespace ConfigEditor
 				{
 					xml.FileName = Path.Combine( node.NodeData, txtFileName.Text);
 					xml.Save( fileNew );
-					Response.Redirect( Request[ "goto" ] );
+					// Only a goto target on this site is followed; otherwise the user goes back to the
+					// application root.
+					Response.Redirect( SelectFile.IsLocalUrl( Request[ "goto" ] ) ? Request[ "goto" ] : Request.ApplicationPath );
 				}
 			}
 		}

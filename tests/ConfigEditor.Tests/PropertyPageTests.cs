@@ -122,6 +122,26 @@ public class PropertyPageTests
     }
 
     [Fact]
+    public void RemoveTakesOnlyTheWholeNameOfAComponent()
+    {
+        string settings = Path.Combine(_host.Root, "ConfigEditorSettings.xml");
+        string original = File.ReadAllText(settings);
+        try
+        {
+            File.WriteAllText(settings, original.Replace("<components>", "<components><iis displayName=\"IIS\" />"));
+            _host.WriteDocument("whole/doc.xml", "<base><components>iis6,iis</components></base>");
+            Browser b = new Browser(_host).Open("whole/doc.xml").Get("BaseProperties.aspx");
+            b.Post("selected", "iis", "btnRemove", "< Remove");
+            Assert.Equal(new[] { "iis6" }, b.Options("selected"));
+            Assert.Contains("<components>iis6</components>", Saved(b, "whole/doc.xml"));
+        }
+        finally
+        {
+            File.WriteAllText(settings, original);
+        }
+    }
+
+    [Fact]
     public void RemoveKeepsTheListInStepWithTheDocument()
     {
         _host.WriteDocument("removing/three.xml", "<win2003><disks><disk><number>0</number><drive>D</drive></disk><disk><number>1</number><drive>E</drive></disk><disk><number>2</number><drive>F</drive></disk></disks></win2003>");
@@ -275,13 +295,16 @@ public class PropertyPageTests
     [Fact]
     public void OverrideCopiesTheInheritedValueAndResetClearsTheOwnOne()
     {
-        _host.WriteDocument("chain/top.xml", "<sms2003><siteName>Top</siteName></sms2003>");
+        _host.WriteDocument("chain.xml", "<sms2003><siteCode>S01</siteCode></sms2003>");
+        _host.WriteDocument("chain/top.xml", "<base><include>chain.xml</include></base><sms2003><siteName>Top</siteName></sms2003>");
         _host.WriteDocument("chain/middle.xml", "<base><include>top.xml</include></base><sms2003><siteName></siteName></sms2003>");
         _host.WriteDocument("chain/leaf.xml", "<base><include>middle.xml</include></base>");
         Browser b = new Browser(_host).Open("chain/leaf.xml").Get("SMS2003.aspx");
 
         // The value is found through the include of the include.
         Assert.Equal("Override (chain/top.xml)", Link(b, "txtSiteName"));
+        // The settings folder itself is searched last.
+        Assert.Equal("Override (chain.xml)", Link(b, "txtSiteCode"));
         b.PostBack("txtSiteName", "click");
         Assert.Equal("Reset", Link(b, "txtSiteName"));
         Assert.Equal("Top", b.Field("txtSiteName"));

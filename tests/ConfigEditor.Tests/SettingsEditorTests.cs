@@ -104,7 +104,7 @@ public class SettingsEditorTests : IDisposable
         File.WriteAllLines("other.cfg", new[]
         {
             "BF3Bot Config File", "2.0", "NickBox\u0002Nick\u0002loaded", "Mystery\u0002Mystery\u0002ignored",
-            "AdminCheckBox\u0002" + Commands[0].Items[0] + "\u0002False", "Color\u0002DeathColor\u0002Green",
+            "AdminCheckBox\u0002" + Commands[0].Items[0] + "\u0002False", "", "hand edited", "Color\u0002DeathColor\u0002Green",
         });
         Load("other.cfg");
         Assert.Equal("Opened config file 'other.cfg'.", Status);
@@ -148,6 +148,10 @@ public class SettingsEditorTests : IDisposable
         Assert.Equal("Admin", Box("ChatAllEventBox").Text);
         Assert.Equal("Both", Box("ScoreOutputEventBox").Text);
         Assert.Equal("Navy", Box("SpawnColorBox").Text);
+
+        Call(_form, "UpdateFileName", Path.Combine("missing", "saved.cfg"));
+        Call(_form, "SaveConfig");
+        Assert.Equal("Failed to write config to file '" + Path.Combine("missing", "saved.cfg") + "'.", Status);
     }
 
     [Fact]
@@ -176,6 +180,21 @@ public class SettingsEditorTests : IDisposable
         Call(_form, "SaveMenuItem_Click", this, EventArgs.Empty);
         Assert.Empty(Answering(DialogResult.No, _form.Close));
         Assert.False(_form.Visible);
+    }
+
+    [Fact]
+    public void ClosingAfterAFileWithoutHeaderOrColoursAsksOnlyAboutChanges()
+    {
+        File.WriteAllLines("config.cfg", new[] { "Some other file", "2.0" });
+        Start().Show();
+        Assert.Empty(Answering(DialogResult.No, _form.Close));
+        Assert.False(_form.Visible);
+
+        File.WriteAllLines("config.cfg", new[] { "BF3Bot Config File", "2.0", "NickBox\u0002Nick\u0002bot" });
+        Start().Show();
+        Choose(Box("DeathColorBox"), "Green");
+        Assert.Equal(new[] { "Unsaved changes detected." }, Answering(DialogResult.No, _form.Close));
+        Assert.True(_form.Visible);
     }
 
     [Fact]

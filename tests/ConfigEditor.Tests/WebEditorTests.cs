@@ -73,6 +73,12 @@ public class WebEditorTests
         created.Load(_host.Settings("sample/created.xml"));
         foreach (string path in new[] { "base/description", "base/include", "base/components", "ads/device", "ads/mac" })
             Assert.Equal("", created.SelectSingleNode("/config/" + path).InnerText.Trim());
+
+        // Without a goto target the user goes back to the application root.
+        b.Get("NewFile.aspx");
+        b.Post("Treeview1", b.NodeIndex(@"\/sample"), "txtFileName", "no-goto", "btnOk", "OK");
+        Assert.Equal(System.Net.HttpStatusCode.OK, b.Status);
+        Assert.Equal("/", b.Url.AbsolutePath);
     }
 
     [Fact]
@@ -122,6 +128,11 @@ public class WebEditorTests
         Assert.Equal("/Editor.aspx", b.Url.AbsolutePath);
         Assert.Contains("saving/copy.xml</div>", b.Html);
         Assert.Contains("<description>After</description>", File.ReadAllText(_host.Settings("saving/copy.xml")));
+
+        b.Get("SaveAs.aspx");
+        b.Post("Treeview1", b.NodeIndex("saving"), "txtFileName", "no-goto", "btnOk", "OK");
+        Assert.Equal(System.Net.HttpStatusCode.OK, b.Status);
+        Assert.Equal("/", b.Url.AbsolutePath);
     }
 
     [Fact]
