@@ -30,17 +30,19 @@ namespace ConfigEditor
 				if(controller == null || controller == "")
 					controller = System.Environment.MachineName;
 				
-				//Create the ManagementScope object, i.e. the scope of the operations.
-				_adsConnection = new ManagementScope(
+				//Create the ManagementScope object, i.e. the scope of the operations. It is shared
+				//only once its credentials are set, so another request never gets it without them.
+				ManagementScope scope = new ManagementScope(
 					string.Format(@"\\{0}\root\microsoftADS", controller));	
 					
 				//To connect to a remote host, it is necessary to specify a username and password.
 				if(username != null && username != "")
-					_adsConnection.Options.Username = username;
+					scope.Options.Username = username;
 				
 				if (password != null && password != "")
-					_adsConnection.Options.Password = password;
+					scope.Options.Password = password;
 					
+				_adsConnection = scope;
 				return _adsConnection;
 			}
 		}
