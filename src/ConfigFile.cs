@@ -237,14 +237,12 @@ public class ConfigFile
 
             // A file that includes itself or one of the files that include it is not loaded again,
             // or the chain would never end. The path is resolved as setConfigFileName does.
-            string fullName = Path.GetFullPath(Path.IsPathRooted(NormalizeFileName(file)) ? NormalizeFileName(file) : Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file);
-            bool includesAncestor = false;
-            for (ConfigFile ancestor = this; ancestor != null; ancestor = ancestor.Parent)
-            {
-                if (ancestor.FileName != "" && Path.GetFullPath(ancestor.FileName) == fullName)
-                    includesAncestor = true;
-            }
-            if (includesAncestor)
+            string normalizedName = NormalizeFileName(file);
+            string fullName = Path.GetFullPath(Path.IsPathRooted(normalizedName) ? normalizedName : Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file);
+            ConfigFile ancestor = this;
+            while (ancestor != null && (ancestor.FileName == "" || Path.GetFullPath(ancestor.FileName) != fullName))
+                ancestor = ancestor.Parent;
+            if (ancestor != null)
                 continue;
 
             // if the config list already exists for this config file, attach it to this include file
