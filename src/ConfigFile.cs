@@ -471,13 +471,13 @@ public class ConfigFile
                 // Rebuilds the same absolute path that setConfigFileName produced, so it can be
                 // compared with child.FileName. Rooted paths are resolved as they are, and
                 // relative paths are resolved against the main file's directory.
-                string VarNormalizedFileName = NormalizeFileName(file);
-                if (Path.IsPathRooted(VarNormalizedFileName))
-                    VarNormalizedFileName = Path.GetFullPath(VarNormalizedFileName);
+                string normalizedFileName = NormalizeFileName(file);
+                if (Path.IsPathRooted(normalizedFileName))
+                    normalizedFileName = Path.GetFullPath(normalizedFileName);
                 else
-                    VarNormalizedFileName = Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file;
+                    normalizedFileName = Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file;
 
-                if (Path.GetFullPath(child.FileName) == Path.GetFullPath(VarNormalizedFileName))
+                if (Path.GetFullPath(child.FileName) == Path.GetFullPath(normalizedFileName))
                 {
                     removeThis = true;
                     break;

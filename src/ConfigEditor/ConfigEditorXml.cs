@@ -321,9 +321,9 @@ namespace ConfigEditor
 			{	
 				// Direct includes are all checked before any deeper search, so a nearer include
 				// wins over a nested one.
-				ConfigEditorXml nextindade = xml.FindInheritedNode(xPath);
-				if(nextindade != null) 
-					return nextindade;	
+				ConfigEditorXml inheritedXml = xml.FindInheritedNode(xPath);
+				if(inheritedXml != null) 
+					return inheritedXml;	
 			}
 		
 			return null;
