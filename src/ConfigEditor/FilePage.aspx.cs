@@ -51,7 +51,7 @@ namespace ConfigEditor
 				{
 					foreach(XmlElement disk in inheritedDisks.SelectNodes("win2003/disks/disk"))
 					{
-						string drive = xml.GetString(((XmlElement)disk).SelectSingleNode("drive"));
+						string drive = xml.GetString(disk.SelectSingleNode("drive"));
 						if (drive != null)
 						{
 							lstDrive.Items.Add(drive + ":");

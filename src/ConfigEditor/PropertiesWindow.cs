@@ -27,7 +27,7 @@ namespace configEditor
             MaxMemory = MaxDropDown.Text;
             InitialMemory = InitialDropDown.Text;
             // Throws if no unit is selected, because Text is then empty.
-            MemoryType = (MemoryTypeDropDown.Text.ToString())[0];
+            MemoryType = MemoryTypeDropDown.Text[0];
             // Setting DialogResult closes a modal dialog and returns true from ShowDialog; the
             // public fields are meaningful only in that case.
             DialogResult = true;
@@ -63,41 +63,37 @@ namespace configEditor
             if (config.GetPropertyFromTop("-ms", 0) != "" ||
                 config.GetPropertyFromTop("-Xms", 0) != "")
             {
-                string Imemory = config.GetPropertyFromTop("-ms", 0);
-                if (Imemory == "")
+                string initialMemoryLine = config.GetPropertyFromTop("-ms", 0);
+                if (initialMemoryLine == "")
                 {
-                    Imemory = config.GetPropertyFromTop("-Xms", 0);
+                    initialMemoryLine = config.GetPropertyFromTop("-Xms", 0);
                     // The "-Xms" entry is taken to have one more leading character than "-ms",
                     // hence offset 12 instead of 11; both forms drop the final character, assumed
                     // to be the unit letter. An entry shorter than 13 characters throws here.
-                    string numbpart = Imemory.Substring(12, Imemory.Length-13);
-                    InitialDropDown.Text = numbpart;    
+                    InitialDropDown.Text = initialMemoryLine.Substring(12, initialMemoryLine.Length-13);
                 }
                 else
                 {
                     // Substring throws if the stored entry is shorter than 12 characters, so the
                     // entry must carry its full prefix and unit suffix.
-                    string numbpart = Imemory.Substring(11, Imemory.Length - 12);
-                    InitialDropDown.Text = numbpart;
+                    InitialDropDown.Text = initialMemoryLine.Substring(11, initialMemoryLine.Length - 12);
                 }
             }
 
             if (config.GetPropertyFromTop("-mx", 0) != "" ||
                 config.GetPropertyFromTop("-Xmx", 0) != "")
             {
-                string Mmemory = config.GetPropertyFromTop("-mx", 0);
-                if (Mmemory == "")
+                string maxMemoryLine = config.GetPropertyFromTop("-mx", 0);
+                if (maxMemoryLine == "")
                 {
-                    Mmemory = config.GetPropertyFromTop("-Xmx", 0);
+                    maxMemoryLine = config.GetPropertyFromTop("-Xmx", 0);
                     // The same offsets as the initial value apply: 12 for "-Xmx", 11 for "-mx",
                     // last character dropped.
-                    string numbpart = Mmemory.Substring(12, Mmemory.Length - 13);
-                    MaxDropDown.Text = numbpart;
+                    MaxDropDown.Text = maxMemoryLine.Substring(12, maxMemoryLine.Length - 13);
                 }
                 else
                 {
-                    string numbpart = Mmemory.Substring(11, Mmemory.Length - 12);
-                    MaxDropDown.Text = numbpart;
+                    MaxDropDown.Text = maxMemoryLine.Substring(11, maxMemoryLine.Length - 12);
                 }
             }
 

@@ -68,7 +68,7 @@ namespace ConfigEditor
 					this.customValidator1.ErrorMessage = "Please select a document file.";
 					this.customValidator1.IsValid = false;
 				} else {
-					WebUtils.LoadCurrentXml((string) node.NodeData);
+					WebUtils.LoadCurrentXml(node.NodeData);
 					string target = Request["goto"];
 					// The redirect target comes from the query string, so it is only followed when
 					// it stays on this site; otherwise the user goes back to the application root.
