@@ -236,9 +236,8 @@ public class ConfigFile
             }
 
             // A file that includes itself or one of the files that include it is not loaded again,
-            // or the chain would never end. The path is resolved as setConfigFileName does.
-            string normalizedName = NormalizeFileName(file);
-            string fullName = Path.GetFullPath(Path.IsPathRooted(normalizedName) ? normalizedName : Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file);
+            // or the chain would never end.
+            string fullName = IncludeFullPath(file);
             ConfigFile ancestor = this;
             while (ancestor != null && (ancestor.FileName == "" || Path.GetFullPath(ancestor.FileName) != fullName))
                 ancestor = ancestor.Parent;
@@ -447,6 +446,21 @@ public class ConfigFile
         return -1;
     }
 
+    /// <summary>
+    /// Rebuilds the same absolute path that setConfigFileName produces for an include, so it can
+    /// be compared with a config's FileName. Rooted paths are resolved as they are, and relative
+    /// paths are resolved against the main file's directory.
+    /// </summary>
+    private static string IncludeFullPath(string file)
+    {
+        string normalizedFileName = NormalizeFileName(file);
+        if (Path.IsPathRooted(normalizedFileName))
+            normalizedFileName = Path.GetFullPath(normalizedFileName);
+        else
+            normalizedFileName = Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file;
+        return Path.GetFullPath(normalizedFileName);
+    }
+
     public void RemoveExcessIncludes()
     {
         List<ConfigFile> configsToRemove = new List<ConfigFile>();
@@ -468,16 +482,7 @@ public class ConfigFile
                 // skip the "include" and the spaces.
                 string file = newLine.Substring(8, newLine.Length - 8);
 
-                // Rebuilds the same absolute path that setConfigFileName produced, so it can be
-                // compared with child.FileName. Rooted paths are resolved as they are, and
-                // relative paths are resolved against the main file's directory.
-                string normalizedFileName = NormalizeFileName(file);
-                if (Path.IsPathRooted(normalizedFileName))
-                    normalizedFileName = Path.GetFullPath(normalizedFileName);
-                else
-                    normalizedFileName = Path.GetDirectoryName(AllConfigs[0].FileName) + "\\" + file;
-
-                if (Path.GetFullPath(child.FileName) == Path.GetFullPath(normalizedFileName))
+                if (Path.GetFullPath(child.FileName) == IncludeFullPath(file))
                 {
                     removeThis = true;
                     break;
